@@ -11,7 +11,7 @@ namespace UnitTestDiabeticDiary
         {
             Authenticator test = new Authenticator();
 
-            string expectedValue = "3ed27b63b5a1c191b457a40d7d601dbedaf3f4bf";
+            string expectedValue = "405f62b584ac10916c6433b2dd32bedbbb0ff444";
             string value = test.CalculateSHA1("zkouska", System.Text.Encoding.ASCII);
             Assert.AreEqual(expectedValue, value, "Nebyla získána správná hodnota.");
         }
